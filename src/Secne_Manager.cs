@@ -307,7 +307,7 @@ public class Secne_Manager : MonoBehaviour {
 		
 	}
 	public void PressButton_Escape(){
-		
+		Quitbool1 = true;
 	}
 	
 	public void PressButton_Yes(){
