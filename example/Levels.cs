@@ -63,7 +63,7 @@ public static class Levels {
 			+ " P_deer_1 SettingPannel ColourPannel C_deer_1 P_Gorilla_2 C_Gorilla_2 Stag_selection Gorilla_selection kick_off");
 		foreach (GameObject model in new[] { t.P_deer, t.P_deer_red, t.C_deer, t.C_deer_green, t.P_Gorilla, t.P_Gorilla_red, t.C_Gorilla, t.C_Gorilla_green })
 			model.SetActive(false);
-		Make<SimpleRotatorCS>("Podium");
+		Make<SimpleRotatorCS>("Podium").transform.localRotation = Quaternion.Euler(0, 0, 10);
 		Make<ghumna>("Ball_spinner");
 		Clips(Make<run>("Deer_runner").gameObject, "Run");
 		Clips(Make<rotation>("Gorilla_kicker").gameObject, "tiro");
