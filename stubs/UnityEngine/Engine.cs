@@ -41,7 +41,7 @@ namespace UnityEngine {
 			return true;
 		}
 
-		public static void LoadPending () {
+		static void LoadPending () {
 			int i = pendingLevel;
 			pendingLevel = -1;
 			foreach (GameObject g in objects.ToArray())
