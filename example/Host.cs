@@ -26,12 +26,12 @@ public static class Host {
 			switch (w[0]) {
 			case "load": Application.LoadLevel(rest); break;
 			case "click":
-				if (!Engine.objects.ToArray().Where(g => g.activeSelf).Aggregate(false, (any, g) => Send(g, rest, null) | any))
+				if (!Engine.objects.ToArray().Where(g => g.activeSelf).Aggregate(false, (any, g) => Engine.Send(g, rest, null) | any))
 					Console.WriteLine("Nothing handles " + rest);
 				break;
 			case "send":
 				GameObject other = w.Length > 3 ? Find(w[3]) : null;
-				if (!Send(Find(w[1]), w[2], other == null ? null : other.GetComponent<Collider>()))
+				if (!Engine.Send(Find(w[1]), w[2], other == null ? null : other.GetComponent<Collider>()))
 					Console.WriteLine("Nothing on " + w[1] + " handles " + w[2]);
 				break;
 			case "set": Set(w); break;
@@ -55,10 +55,6 @@ public static class Host {
 		GameObject g = Engine.objects.FirstOrDefault(o => o.name == name);
 		if (g == null) throw new ArgumentException("no object named " + name);
 		return g;
-	}
-
-	static bool Send (GameObject g, string message, object arg) {
-		return g.GetComponents<Component>().Aggregate(false, (any, c) => Engine.Send(c, message, arg) | any);
 	}
 
 	// set OBJECT COMPONENT FIELD VALUE, where OBJECT may hold spaces: a field or property of the

@@ -41,6 +41,11 @@ namespace UnityEngine {
 			return true;
 		}
 
+		// Sends a message to every component of an object; false when none handles it.
+		public static bool Send (GameObject g, string name, object arg) {
+			return g.GetComponents<Component>().Aggregate(false, (any, c) => Send(c, name, arg) | any);
+		}
+
 		static void LoadPending () {
 			int i = pendingLevel;
 			pendingLevel = -1;

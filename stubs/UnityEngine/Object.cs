@@ -76,9 +76,7 @@ namespace UnityEngine {
 
 		public static GameObject Find (string name) { return Engine.objects.FirstOrDefault(g => g.activeSelf && g.name == name); }
 
-		public void SendMessage (string methodName, object value = null) {
-			foreach (Component c in GetComponents<Component>()) Engine.Send(c, methodName, value);
-		}
+		public void SendMessage (string methodName, object value = null) { Engine.Send(this, methodName, value); }
 	}
 
 	public class Component : Object {
