@@ -217,9 +217,11 @@ public class Team_selection_manager : MonoBehaviour {
 		}
 		public void PLayer_Gorilla() {
  		  index1 = false;
+		  next1 = true;
 		}
 		public void Computer_Gorilla() {
  		 index2 = false;
+		 next1 = true;
   		}
 
 //	button functioning

@@ -39,6 +39,9 @@ public class TeamSelectionTests : Play {
 		Run("click PLayer_deer", "wait 0.02");
 		Assert.False(Active("arrow"));
 		Assert.True(Active("kickkaro"));
+		Load("Team_selection", "click PLayer_Gorilla", "click Computer_Gorilla", "wait 0.02");
+		Assert.False(Active("arrow"));
+		Assert.True(Active("kickkaro"));
 		Run("click button_Pressed_back", "wait 0.02");
 		Assert.Equal("Main_menu", Application.loadedLevelName);
 		Load("Team_selection", "key Escape", "wait 0.05");
