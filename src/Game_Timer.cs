@@ -75,10 +75,10 @@ public class Game_Timer : MonoBehaviour {
 
     // Example: timer 75.4 gives minutes 1 and seconds 15, drawn as 1:15; seconds are not
     // zero-padded.
-    float minutes = Mathf.Floor(timer / 60); 
+    float minutes = Mathf.Floor(Mathf.RoundToInt(timer) / 60f); 
 
     //show the seconds
-    float seconds = timer % 60;
+    float seconds = Mathf.RoundToInt(timer) % 60;
 			if (display ==true) {
 			GUI.Label (timerR, ("" + minutes + ":" + Mathf.RoundToInt (seconds)), font);
 			}

@@ -345,9 +345,9 @@ public class Secne_Manager : MonoBehaviour {
 		GUI.matrix = Matrix4x4.TRS (new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1 ));
 		
 		
-		// For example, timer = 135.2 gives minutes 2 and sec 15.2, shown as "2:15".
-		float minutes = Mathf.Floor(Secne_Manager.timer/60f);
-		float sec = (Secne_Manager.timer % 60);
+		// For example, timer = 135.2 rounds to 135, giving minutes 2 and sec 15, shown as "2:15".
+		float minutes = Mathf.Floor(Mathf.RoundToInt(Secne_Manager.timer)/60f);
+		float sec = (Mathf.RoundToInt(Secne_Manager.timer) % 60);
 		
 		if(display){
 			
