@@ -70,7 +70,7 @@ public class Game_Timer : MonoBehaviour {
 
 			// The layout is authored for 1280x800 and stretched to the screen on each axis
 			// separately.
-			GUI.matrix = Matrix4x4.TRS (new Vector3(0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));
+			GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
 
 
     // Example: timer 75.4 gives minutes 1 and seconds 15, drawn as 1:15; seconds are not

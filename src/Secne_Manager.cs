@@ -342,7 +342,7 @@ public class Secne_Manager : MonoBehaviour {
 		// 1.5.
 		float rx = Screen.width / native_width;		
 		float ry = Screen.height / native_height;		
-		GUI.matrix = Matrix4x4.TRS (new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1 ));
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1 ));
 		
 		
 		// For example, timer = 135.2 rounds to 135, giving minutes 2 and sec 15, shown as "2:15".
