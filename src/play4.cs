@@ -55,10 +55,7 @@ public class play4 : MonoBehaviour {
 		{
 			joystick.SetActive(false);
 			see = true;
-			if(see == true)
-			{
-				 pass.SetActive(true);
-			}
+			pass.SetActive(true);
 
 			deer_secne.text = "To Pass Football Press Button Pass";
 			pass1 = true;
